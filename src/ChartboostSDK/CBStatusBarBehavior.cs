@@ -1,0 +1,12 @@
+namespace ChartboostSDK
+{
+	/// <summary>
+	/// Chartboost status bar handling options, numbered 0 to 2.
+	/// </summary>
+	public enum CBStatusBarBehavior
+	{
+		Ignore = 0,
+		RespectButtons = 1,
+		Respect = 2
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+using GoogleMobileAds.Api;
+
+namespace GoogleMobileAds.Common
+{
+	/// <summary>
+	/// Platform banner view. Load results and user actions on the ad arrive through these events.
+	/// </summary>
+	internal interface IBannerClient
+	{
+		event EventHandler<EventArgs> OnAdLoaded;
+
+		event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+
+		event EventHandler<EventArgs> OnAdOpening;
+
+		event EventHandler<EventArgs> OnAdClosed;
+
+		event EventHandler<EventArgs> OnAdLeavingApplication;
+
+		void CreateBannerView(string adUnitId, AdSize adSize, AdPosition position);
+
+		void LoadAd(AdRequest request);
+
+		void ShowBannerView();
+
+		void HideBannerView();
+
+		void DestroyBannerView();
+	}
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Billboard modes, numbered 0 to 2.
+/// </summary>
+public enum RenderBillBoardType
+{
+	Normal = 0,
+	Horizontal = 1,
+	Vertical = 2
+}

@@ -1,0 +1,94 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Countdown for the current level, shown as "00:MM:SS". It fails the level only in timed mode
+/// (mode 1).
+/// </summary>
+public class TimeManager : MonoBehaviour
+{
+    public Text timerText;
+    public float[] times;
+    float startTime;
+    /// <summary>
+    /// Static, so it is reset in Start each time a scene loads, or a stop from the last level would
+    /// carry over.
+    /// </summary>
+    public static bool isTimerStoped = false;
+    public GameManager mGameManager;
+    void Awake()
+    {
+        // Runs in Awake, so startTime is set before the first Update. Free mode (10) matches no
+        // case and starts at 0.
+        timeSetter(PlayerPositionManager.currentLevel);
+    }
+    void Start()
+    {
+        isTimerStoped = false;
+       
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (!isTimerStoped) { 
+        startTime -= Time.deltaTime;
+        float minutes = Mathf.Floor(startTime / 60);
+        float seconds = startTime % 60;
+        // Rounding can show 60. For example, 59.6s gives minutes 0 and seconds "60" instead of
+        // "01:00".
+        float sec = Mathf.Round(seconds * 1f);
+
+
+        if (PlayerPositionManager.currentLevel != 10)
+        {
+            timerText.text = "00:" + string.Format("{0:00}:{1:00}", minutes, sec);
+        }
+        // In free mode the count goes negative without failing.
+        if (startTime <= 0 && PlayerPrefs.GetInt("mode") == 1)
+        {
+            mGameManager.levelFailed();
+            Debug.Log("Inside Timer Class");
+            // Stops the countdown so levelFailed fires once.
+            isTimerStoped = true;
+                
+        }
+    }
+    }
+    void timeSetter(int number)
+    {
+        switch (number) {
+            case 0:
+                startTime = times[0];
+                break;
+            case 1:
+                startTime = times[1];
+                break;
+            case 2:
+                startTime = times[2];
+                break;
+            case 3:
+                startTime = times[3];
+                break;
+            case 4:
+                startTime = times[4];
+                break;
+            case 5:
+                startTime = times[5];
+                break;
+            case 6:
+                startTime = times[6];
+                break;
+            case 7:
+                startTime = times[7];
+                break;
+            case 8:
+                startTime = times[8];
+                break;
+            case 9:
+                startTime = times[9];
+                break;
+
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+
+public class point : MonoBehaviour
+{
+	public GameObject nextPoint;
+
+	private void Start()
+	{
+	}
+
+	private void Update()
+	{
+	}
+
+	/// <summary>
+	/// Reaching this checkpoint activates the next one and removes this one.
+	/// </summary>
+	private void OnTriggerEnter(Collider col)
+	{
+		RingCollectionOfLevels.count++;
+		if (col.CompareTag("Player"))
+		{
+			nextPoint.SetActive(true);
+			UnityEngine.Object.Destroy(base.gameObject);
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+
+public class waterFail : MonoBehaviour
+{
+	private GameManager mGameManager;
+
+	private void Start()
+	{
+		mGameManager = UnityEngine.Object.FindObjectOfType<GameManager>();
+	}
+
+	private void Update()
+	{
+	}
+
+	/// <summary>
+	/// Any player entering this trigger fails the level at once.
+	/// </summary>
+	private void OnTriggerEnter(Collider col)
+	{
+		if (col.CompareTag("Player"))
+		{
+			mGameManager.levelFailed();
+		}
+	}
+
+	private void levFail()
+	{
+		mGameManager.levelFailed();
+	}
+}
