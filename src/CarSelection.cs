@@ -9,6 +9,11 @@ public class CarSelection : MonoBehaviour {
 	PlayerPositionManager mPlayerPositionManager;
 	RCC_Camera mRCC_Camera;
 
+	void Awake () {
+		mPlayerPositionManager = FindObjectOfType<PlayerPositionManager> ();
+		mRCC_Camera = FindObjectOfType<RCC_Camera> ();
+	}
+
 	void Start () {
 		// Stored values 0 to 2 pick a car; any other value leaves the player and camera targets
 		// unassigned.

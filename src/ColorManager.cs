@@ -24,6 +24,7 @@ public class ColorManager : MonoBehaviour {
 		// carIndex must be a valid index into carbodyMaterial, and colors needs at least three
 		// entries.
 		carbodyMaterial[SelectionManager.carIndex].color = colors [2];// Use this for make default color blue
+		VinalManager.SELECTED_COLOR = colors [2];
 
 	}
 	

@@ -35,9 +35,8 @@ public class TimeManager : MonoBehaviour
         startTime -= Time.deltaTime;
         float minutes = Mathf.Floor(startTime / 60);
         float seconds = startTime % 60;
-        // Rounding can show 60. For example, 59.6s gives minutes 0 and seconds "60" instead of
-        // "01:00".
-        float sec = Mathf.Round(seconds * 1f);
+        // A countdown shows the whole seconds left, so 59.6s reads "00:59".
+        float sec = Mathf.Floor(seconds * 1f);
 
 
         if (PlayerPositionManager.currentLevel != 10)

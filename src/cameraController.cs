@@ -102,11 +102,9 @@ public class cameraController : MonoBehaviour
 
     }
 
-    /// <summary>
-    /// This view does not turn off RccCam, so the top camera runs alongside it.
-    /// </summary>
     public void UpCam()
     {
+        RccCam.SetActive(false);
         upCam.SetActive(true);
         left.SetActive(false);
         right.SetActive(false);
