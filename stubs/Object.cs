@@ -56,7 +56,7 @@ namespace UnityEngine
 			Engine.objects.Add(this);
 		}
 
-		public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+		internal bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 		public void SetActive(bool value) => activeSelf = value;
 		public bool CompareTag(string t) => tag == t;
 		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
@@ -84,7 +84,6 @@ namespace UnityEngine
 		public override string name { get => gameObject.name; set => gameObject.name = value; }
 		public bool CompareTag(string t) => gameObject.CompareTag(t);
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
-		public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
 	}
 
 	public class Behaviour : Component
@@ -107,7 +106,7 @@ namespace UnityEngine
 		internal readonly List<Transform> children = new List<Transform>();
 		internal N.Quaternion q = N.Quaternion.Identity;
 		public Vector3 position;
-		public Transform parent { get; private set; }
+		internal Transform parent { get; private set; }
 
 		public Quaternion rotation { get => q; set => q = value; }
 		public Quaternion localRotation => parent == null ? q : N.Quaternion.Inverse(parent.q) * q;

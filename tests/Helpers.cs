@@ -21,7 +21,6 @@ public abstract class GameTest
 	protected static GameObject Obj(string tag = "Untagged") => new GameObject { tag = tag };
 	protected static GameObject Hidden() { var o = Obj(); o.SetActive(false); return o; }
 	protected static GameObject[] Objs(int count) => Enumerable.Range(0, count).Select(_ => Obj()).ToArray();
-	protected static GameObject Child(GameObject parent) { var c = Obj(); c.transform.SetParent(parent.transform); return c; }
 	protected static T Add<T>(string tag = "Untagged") where T : Component, new() => Obj(tag).AddComponent<T>();
 	protected static Collider Player() => Add<Collider>("Player");
 	protected static bool Alive(Object o) => o;

@@ -178,23 +178,30 @@ public class MenuTests : GameTest
 		Assert.Equal(shop.colors[2], PlayCar().CarBodyMateril.color);
 	}
 
+	static GameObject[] LockedButtons(int count)
+	{
+		var buttons = Objs(count);
+		foreach (var button in buttons)
+		{
+			button.AddComponent<Button>();
+			Obj().transform.SetParent(button.transform);
+			Obj().transform.SetParent(button.transform);
+		}
+		return buttons;
+	}
+
+	static bool Pressable(GameObject button) => button.GetComponent<Button>().interactable;
+
 	static ColorLockManager Locks()
 	{
 		var locks = Add<ColorLockManager>();
-		locks.colorBTN = Objs(10);
-		foreach (var button in locks.colorBTN)
-		{
-			button.AddComponent<Button>();
-			Child(button);
-			Child(button);
-		}
+		locks.colorBTN = LockedButtons(10);
 		locks.watchAdDailog = Obj();
 		locks.notInternet = Hidden();
 		Wake();
 		return locks;
 	}
 
-	static bool Pressable(GameObject button) => button.GetComponent<Button>().interactable;
 
 	[Fact]
 	public void Ad_watched_to_its_end_unlocks_the_chosen_vinyl_and_saves_it()
@@ -261,13 +268,7 @@ public class MenuTests : GameTest
 	{
 		Add<Kaizen>();
 		var levels = Add<LevelLockManager>();
-		levels.buttons = Objs(9);
-		foreach (var button in levels.buttons)
-		{
-			button.AddComponent<Button>();
-			Child(button);
-			Child(button);
-		}
+		levels.buttons = LockedButtons(9);
 		levels.modeScreen = Obj();
 		levels.viewSlider = Add<Scrollbar>();
 		levels.slideValue = 0.25f;
