@@ -32,6 +32,7 @@ public class modeManager : MonoBehaviour
         Debug.Log("freeMode");
         // Level 10 matches no level-select button, so the play scene shows its free-roam setup.
         PlayerPositionManager.currentLevel = 10;
+        PlayerPrefs.SetInt("mode", 2);
         Application.LoadLevel("loading");
     }
 }

@@ -254,6 +254,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void Mode_menu_opens_level_selection_or_starts_free_mode()
 	{
+		PlayerPrefs.SetInt("mode", 1);
 		var modes = Add<modeManager>();
 		modes.careerMode();
 		Wake();
@@ -261,6 +262,7 @@ public class MenuTests : GameTest
 		modes.freeMode();
 		Wake();
 		Assert.Equal(10, PlayerPositionManager.currentLevel);
+		Assert.Equal(2, PlayerPrefs.GetInt("mode"));
 		Assert.Equal("loading", Scene);
 	}
 
