@@ -106,6 +106,7 @@ public class BoxHid : MonoBehaviour
 				fillimg.fillAmount += 0.01f;
 			if (fillimg.fillAmount == 1) {
 					ParentImg.SetActive (false);
+					fillimg.fillAmount = 0;
 					bike.GetComponent<Rigidbody> ().isKinematic = true;
 					bike.GetComponent<Rigidbody> ().isKinematic = false;
 					// One second after the bar fills, switch to the action camera for two seconds.

@@ -25,6 +25,7 @@ public class CoinCollect : MonoBehaviour {
 			// Each coin is worth 50, and the total is saved right away.
 			count = count + 50;
 			PlayerPrefs.SetInt ("count",count);
+			totalcoins.GetComponentInChildren<Text> ().text = count.ToString ();
 			gameObject.SetActive (false);
 		} 
 	}

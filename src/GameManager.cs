@@ -79,6 +79,7 @@ public class GameManager : MonoBehaviour
     public void levelComplete()
     {
         levelCompleteMenu.SetActive(true);
+        TimeManager.isTimerStoped = true;
         Time.timeScale = 0.01f;
         ads.ShowAds();
     }

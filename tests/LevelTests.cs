@@ -125,6 +125,16 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
+	public void Completing_a_timed_level_stops_the_countdown()
+	{
+		var timer = Timer(1, 1);
+		timer.mGameManager.levelComplete();
+		Time.timeScale = 1;
+		Run(2);
+		Assert.False(timer.mGameManager.levelFailedMenu.activeSelf);
+	}
+
+	[Fact]
 	public void Free_mode_timer_is_hidden_and_never_fails()
 	{
 		var timer = Timer(2, 1);
@@ -304,6 +314,7 @@ public class LevelTests : GameTest
 		Assert.True(box.girl2Destination.activeSelf);
 		Assert.False(box.girls2Sittings[1].activeSelf);
 		Assert.Equal("IdleWalk", box.DesGirl2Anim.playing);
+		Send(box, "OnTriggerStay", player);
 		Assert.True(box.girls5Sittings[1].activeSelf);
 		Run(1);
 		Assert.True(box.camerasAction[1].activeSelf);
@@ -322,7 +333,6 @@ public class LevelTests : GameTest
 		label.transform.SetParent(total.transform);
 		var coin = Add<CoinCollect>("coin");
 		coin.totalcoins = total;
-		Add<CoinCollect>("coin").totalcoins = total;
 		Add<coins>().countText = total;
 		Wake();
 		Assert.Equal("100", label.text);
