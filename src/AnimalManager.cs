@@ -6,6 +6,7 @@ public class AnimalManager : MonoBehaviour {
 	/// Static, so every animal shares one kill count, and any instance's Start resets it to zero.
 	/// </summary>
 	public static int wolf;
+	bool dead;
 	// Use this for initialization
 	void Start () {
 		wolf = 0;
@@ -18,7 +19,8 @@ public class AnimalManager : MonoBehaviour {
 	void OnCollisionEnter(Collision collision)
 	{
 		// Checks this object's own tag, so any collision at all kills a wolf.
-		if (this.CompareTag ("wolf")) {
+		if (this.CompareTag ("wolf") && !dead) {
+			dead = true;
 			wolf = wolf + 1;
 			Debug.Log (wolf);
 			this.gameObject.GetComponent<Animation>().Play("death");

@@ -67,11 +67,11 @@ public class CamRoationManager : MonoBehaviour
 	void rotateLeft()
 	{
 		// Rotate is relative, so each call adds this value in degrees about Y.
-		camHolder.transform.Rotate (0,camHolder.transform.rotation.y - rotationFactor,0);//Speed
+		camHolder.transform.Rotate (0,-rotationFactor,0);//Speed
 	}
 
 	void rotateRight()
 	{
-		camHolder.transform.Rotate (0,camHolder.transform.rotation.y+ rotationFactor,0);
+		camHolder.transform.Rotate (0,rotationFactor,0);
 	}
 }

@@ -54,6 +54,7 @@ public class coinDestinationMission : MonoBehaviour
         if(PlayerPositionManager.currentLevel == 4 )
         {
             coinPicked++;
+            gameObject.SetActive(false);
             Debug.Log("coinPicked" + coinPicked);
         }
 

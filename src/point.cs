@@ -18,9 +18,9 @@ public class point : MonoBehaviour
 	/// </summary>
 	private void OnTriggerEnter(Collider col)
 	{
-		RingCollectionOfLevels.count++;
 		if (col.CompareTag("Player"))
 		{
+			RingCollectionOfLevels.count++;
 			nextPoint.SetActive(true);
 			UnityEngine.Object.Destroy(base.gameObject);
 		}

@@ -278,6 +278,7 @@ public class LevelTests : GameTest
 		checkpoint.nextPoint = Hidden();
 		Wake();
 		int rings = RingCollectionOfLevels.count;
+		Send(checkpoint, "OnTriggerEnter", Add<Collider>("coin"));
 		Send(checkpoint, "OnTriggerEnter", Player());
 		Wake();
 		Assert.True(checkpoint.nextPoint.activeSelf);
@@ -356,6 +357,7 @@ public class LevelTests : GameTest
 		Run(2);
 		Assert.False(game.levelCompleteMenu.activeSelf);
 		Assert.Null(missions[0].GetComponent<MapMarker>());
+		Assert.False(missions[0].gameObject.activeSelf);
 		Send(missions[9], "OnTriggerEnter", player);
 		Run(2);
 		Assert.True(game.levelCompleteMenu.activeSelf);
