@@ -36,7 +36,7 @@ public class TimeManager : MonoBehaviour
         float minutes = Mathf.Floor(startTime / 60);
         float seconds = startTime % 60;
         // A countdown shows the whole seconds left, so 59.6s reads "00:59".
-        float sec = Mathf.Floor(seconds * 1f);
+        float sec = Mathf.Floor(seconds);
 
 
         if (PlayerPositionManager.currentLevel != 10)

@@ -9,6 +9,6 @@ public class mover : MonoBehaviour
 	private void Update()
 	{
 		// Moves along its own forward axis at 0.5 units per second, independent of frame rate.
-		base.transform.Translate(new Vector3(0f, 0f, 1f) * 0.5f * Time.deltaTime);
+		transform.Translate(new Vector3(0f, 0f, 1f) * 0.5f * Time.deltaTime);
 	}
 }

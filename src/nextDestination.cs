@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -37,7 +36,7 @@ public class nextDestination : MonoBehaviour
 			if (fillimg.fillAmount == 1f)
 			{
 				parentFill.SetActive(false);
-				UnityEngine.Object.Destroy(thisBox);
+				Destroy(thisBox);
 				FinishLine.SetActive(true);
 			}
 		}

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class point : MonoBehaviour
@@ -22,7 +21,7 @@ public class point : MonoBehaviour
 		{
 			RingCollectionOfLevels.count++;
 			nextPoint.SetActive(true);
-			UnityEngine.Object.Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 	}
 }

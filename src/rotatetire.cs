@@ -19,8 +19,8 @@ public class rotatetire : MonoBehaviour
 	private void Update()
 	{
 		// The sign comes from direction and the magnitude from speed times 1000.
-		Speed = (float)carController.direction * (carController.speed * 1000f);
-		base.transform.RotateAround(base.transform.position, base.transform.right, Time.deltaTime * Speed);
+		Speed = carController.direction * (carController.speed * 1000f);
+		transform.RotateAround(transform.position, transform.right, Time.deltaTime * Speed);
 		// Dust shows once the magnitude passes 2; the splash also needs it to pass 2200.
 		if (Speed > 2f || Speed < -2f)
 		{

@@ -25,7 +25,7 @@ public class stuntCamera : MonoBehaviour
 			stuntCam.SetActive(true);
 			rccCam.SetActive(false);
 			// Switches back to the main camera three seconds later.
-			base.Invoke("performAction", 3f);
+			Invoke("performAction", 3f);
 		}
 	}
 

@@ -9,6 +9,6 @@ public class vehiclesRotate : MonoBehaviour
 	private void Update()
 	{
 		// Turns about its own up axis at 10 degrees per second in the negative direction.
-		base.transform.Rotate(Vector3.up, -10f * Time.deltaTime);
+		transform.Rotate(Vector3.up, -10f * Time.deltaTime);
 	}
 }

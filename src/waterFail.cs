@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class waterFail : MonoBehaviour
@@ -7,7 +6,7 @@ public class waterFail : MonoBehaviour
 
 	private void Start()
 	{
-		mGameManager = UnityEngine.Object.FindObjectOfType<GameManager>();
+		mGameManager = FindObjectOfType<GameManager>();
 	}
 
 	private void Update()

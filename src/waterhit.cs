@@ -36,7 +36,7 @@ public class waterhit : MonoBehaviour
 		{
 			waterImage.SetActive(true);
 			// Hides the water image again two seconds after each entry.
-			base.Invoke("waterHide", 2f);
+			Invoke("waterHide", 2f);
 		}
 	}
 

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class whoMode : MonoBehaviour
@@ -9,7 +8,7 @@ public class whoMode : MonoBehaviour
 
 	private void Awake()
 	{
-		ads = UnityEngine.Object.FindObjectOfType<Kaizen>();
+		ads = FindObjectOfType<Kaizen>();
 	}
 
 	/// <summary>
