@@ -93,11 +93,11 @@ public class ColorLockManager : MonoBehaviour {
 	}//lockUnlock
 
 
-	public void watchAdToUnlock(string playerPerfString)
+	public void watchAdToUnlock(string prefsKey)
 	{
 		watchAdDailog.SetActive (true);
 		// The PlayerPrefs key that the next finished ad will set.
-		saveThisPrefs = playerPerfString;
+		saveThisPrefs = prefsKey;
 
 	}//watchadtounlock
 

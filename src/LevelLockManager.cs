@@ -13,7 +13,7 @@ public class LevelLockManager : MonoBehaviour
     Kaizen ads;
     
     int levelTwo;
-    int levelThere;
+    int levelThree;
     int levelFour;
     int levelFive;
     int levelSix;
@@ -33,7 +33,7 @@ public class LevelLockManager : MonoBehaviour
         ads = FindObjectOfType<Kaizen>();
         // GetInt returns 0 for a key that was never written, which is treated as locked.
         levelTwo = PlayerPrefs.GetInt("levelTwo");
-        levelThere = PlayerPrefs.GetInt("levelThere");
+        levelThree = PlayerPrefs.GetInt("levelThere");
         levelFour = PlayerPrefs.GetInt("levelFour");
         levelFive = PlayerPrefs.GetInt("levelFive");
         levelSix = PlayerPrefs.GetInt("levelSix");
@@ -46,7 +46,7 @@ public class LevelLockManager : MonoBehaviour
     void Start()
     {
         levelLocks[0] = levelTwo;
-        levelLocks[1] = levelThere;
+        levelLocks[1] = levelThree;
         levelLocks[2] = levelFour;
         levelLocks[3] = levelFive;
         levelLocks[4] = levelSix;

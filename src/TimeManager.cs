@@ -9,7 +9,7 @@ public class TimeManager : MonoBehaviour
 {
     public Text timerText;
     public float[] times;
-    float startTime;
+    float timeLeft;
     /// <summary>
     /// Static, so it is reset in Start each time a scene loads, or a stop from the last level would
     /// carry over.
@@ -18,7 +18,7 @@ public class TimeManager : MonoBehaviour
     public GameManager mGameManager;
     void Awake()
     {
-        // Runs in Awake, so startTime is set before the first Update. Free mode (10) matches no
+        // Runs in Awake, so timeLeft is set before the first Update. Free mode (10) matches no
         // case and starts at 0.
         timeSetter(PlayerPositionManager.currentLevel);
     }
@@ -32,9 +32,9 @@ public class TimeManager : MonoBehaviour
     void Update()
     {
         if (!isTimerStoped) { 
-        startTime -= Time.deltaTime;
-        float minutes = Mathf.Floor(startTime / 60);
-        float seconds = startTime % 60;
+        timeLeft -= Time.deltaTime;
+        float minutes = Mathf.Floor(timeLeft / 60);
+        float seconds = timeLeft % 60;
         // A countdown shows the whole seconds left, so 59.6s reads "00:59".
         float sec = Mathf.Floor(seconds);
 
@@ -44,7 +44,7 @@ public class TimeManager : MonoBehaviour
             timerText.text = "00:" + string.Format("{0:00}:{1:00}", minutes, sec);
         }
         // In free mode the count goes negative without failing.
-        if (startTime <= 0 && PlayerPrefs.GetInt("mode") == 1)
+        if (timeLeft <= 0 && PlayerPrefs.GetInt("mode") == 1)
         {
             mGameManager.levelFailed();
             Debug.Log("Inside Timer Class");
@@ -58,34 +58,34 @@ public class TimeManager : MonoBehaviour
     {
         switch (number) {
             case 0:
-                startTime = times[0];
+                timeLeft = times[0];
                 break;
             case 1:
-                startTime = times[1];
+                timeLeft = times[1];
                 break;
             case 2:
-                startTime = times[2];
+                timeLeft = times[2];
                 break;
             case 3:
-                startTime = times[3];
+                timeLeft = times[3];
                 break;
             case 4:
-                startTime = times[4];
+                timeLeft = times[4];
                 break;
             case 5:
-                startTime = times[5];
+                timeLeft = times[5];
                 break;
             case 6:
-                startTime = times[6];
+                timeLeft = times[6];
                 break;
             case 7:
-                startTime = times[7];
+                timeLeft = times[7];
                 break;
             case 8:
-                startTime = times[8];
+                timeLeft = times[8];
                 break;
             case 9:
-                startTime = times[9];
+                timeLeft = times[9];
                 break;
 
         }

@@ -7,12 +7,12 @@ public class changeMusic : MonoBehaviour
     public AudioClip[] sounds;
     public AudioClip song;
     public AudioSource currentmus;
-    private int i;
+    private int trackIndex;
 
     void Start()
     {
-        // i starts at 0, so sounds needs at least one clip.
-        song = sounds[i];
+        // trackIndex starts at 0, so sounds needs at least one clip.
+        song = sounds[trackIndex];
 
         currentmus.clip = song;
         currentmus.Play();
@@ -28,17 +28,17 @@ public class changeMusic : MonoBehaviour
     {
 
         // Wraps to the first clip after the last one.
-        if (i == sounds.Length - 1)
+        if (trackIndex == sounds.Length - 1)
         {
-            i = 0;
-            currentmus.clip = sounds[i];
+            trackIndex = 0;
+            currentmus.clip = sounds[trackIndex];
             currentmus.Play();
         }
         else
         {
-            i++;
-            song = sounds[i];
-            currentmus.clip = sounds[i];
+            trackIndex++;
+            song = sounds[trackIndex];
+            currentmus.clip = sounds[trackIndex];
             currentmus.Play();
         }
     }

@@ -10,7 +10,7 @@ public class dolphanInstantiater : MonoBehaviour
     /// Only the latest instance is tracked. If timeForDestory is over 15, a destroy call hits the
     /// newer dolphin and the older one stays.
     /// </summary>
-    GameObject g;
+    GameObject spawnedDolphin;
     public float timeForDestory; 
     // Start is called before the first frame update
     void Start()
@@ -26,17 +26,17 @@ public class dolphanInstantiater : MonoBehaviour
 
     void dolphaneINt()
     {
-        g = Instantiate(dolphin);
+        spawnedDolphin = Instantiate(dolphin);
        
-        g.transform.position = this.transform.position;
+        spawnedDolphin.transform.position = this.transform.position;
         // Uses this object's local rotation as the spawn's world rotation.
-        g.transform.rotation = this.transform.localRotation;
+        spawnedDolphin.transform.rotation = this.transform.localRotation;
         Invoke("destroyydolpan", timeForDestory);
     }
 
     void destroyydolpan()
     {
-        Destroy(g);
+        Destroy(spawnedDolphin);
     }
 
 

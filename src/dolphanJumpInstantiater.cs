@@ -10,7 +10,7 @@ public class dolphanJumpInstantiater : MonoBehaviour
     /// Only the latest spawn is tracked, so destroy delays longer than 15 seconds hit the wrong
     /// instance.
     /// </summary>
-    GameObject g;
+    GameObject spawnedDolphin;
     public float timeForDestory;
     // Start is called before the first frame update
     void Start()
@@ -30,14 +30,14 @@ public class dolphanJumpInstantiater : MonoBehaviour
     
     void dolphaneINt()
     {
-        g = Instantiate(dolphin);
-        g.transform.position = this.transform.position;
+        spawnedDolphin = Instantiate(dolphin);
+        spawnedDolphin.transform.position = this.transform.position;
         Invoke("destroyydolpan", timeForDestory);
     }
 
     void destroyydolpan()
     {
-        Destroy(g);
+        Destroy(spawnedDolphin);
     }
 
 

@@ -18,9 +18,9 @@ public class levelObjects : MonoBehaviour
     {
         
     }
-    void OnCollisionEnter(Collision terrain)
+    void OnCollisionEnter(Collision collision)
     {
-        if (terrain.gameObject.CompareTag("terrain"))
+        if (collision.gameObject.CompareTag("terrain"))
         {
             Debug.Log("gir gya");
             // Each terrain contact schedules another failure call.
